@@ -120,6 +120,7 @@ namespace PDFWordInspector
             ofd.Multiselect = true;
             if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
+                _searchWords = new List<string>();
                 for (int i = 0; i < ofd.FileNames.Length; i++)
                 {
                     this.LoadWords(ofd.FileNames[i]);
@@ -129,10 +130,9 @@ namespace PDFWordInspector
 
         private void LoadWords(string filename)
         {
-            // Each call replaces the whole list. After a multi-selection, only the words of the
-            // last file remain. Lines are taken unchanged, so blank lines and duplicates stay in
-            // the list.
-            _searchWords = new List<string>();
+            // Each call adds the file's words to the list; the load button starts a new list
+            // before it loads the selected files. Lines are taken unchanged, so blank lines and
+            // duplicates stay in the list.
             _searchWords.AddRange(File.ReadAllLines(filename));
             _searchWords.Sort();
             // The list instance is the same object, so the DataSource is reset to force the
@@ -164,9 +164,8 @@ namespace PDFWordInspector
         {
             if (!String.IsNullOrEmpty(this.txtNewWords.Text))
             {
-                // Words are split on spaces only, so line breaks in the multiline box stay part of
-                // a word. The duplicate check is case-sensitive.
-                var words = txtNewWords.Text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                // Words are split on spaces and line breaks. The duplicate check is case-sensitive.
+                var words = txtNewWords.Text.Split(new char[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (var word in words)
                 {
                     if (!_searchWords.Contains(word))
@@ -186,6 +185,9 @@ namespace PDFWordInspector
             // list.
             if (this.lbCurrentWords.SelectedIndex != -1)
                 _searchWords.RemoveAt(this.lbCurrentWords.SelectedIndex);
+            // Mono keeps the old position of a list that is bound again; Refresh brings it back
+            // within the shorter list, which rebinding would otherwise select out of range.
+            ((CurrencyManager)this.BindingContext[_searchWords]).Refresh();
             this.lbCurrentWords.DataSource = null;
             this.lbCurrentWords.DataSource = _searchWords;
         }
@@ -377,6 +379,7 @@ namespace PDFWordInspector
                              _searchWords.Add(word);
                      }
                      _searchWords.Sort();
+                     ((CurrencyManager)this.BindingContext[_searchWords]).Refresh();
                      lbCurrentWords.DataSource = null;
                      lbCurrentWords.DataSource = _searchWords;
                  }

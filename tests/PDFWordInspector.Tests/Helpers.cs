@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
@@ -62,6 +63,28 @@ namespace PDFWordInspector.Tests
             while (!condition() && DateTime.Now < end)
                 Application.DoEvents();
             Assert.True(condition());
+        }
+
+        // Answers the next file dialog as a user would: types the names into its file name box
+        // and presses its accept button.
+        public static void AnswerFileDialog(string fileNames)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileNames;
+                dialog.AcceptButton.PerformClick();
+            };
+            timer.Start();
+        }
+
+        public static DragEventArgs FileDrop(params string[] files)
+        {
+            return new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
         }
     }
 }

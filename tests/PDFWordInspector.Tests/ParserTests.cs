@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
+using MainForm = PDFWordInspector.PDFWordInspector;
 
 namespace PDFWordInspector.Tests
 {
@@ -28,6 +30,42 @@ namespace PDFWordInspector.Tests
             // The words stand apart by position only; each must still be a token of its own.
             Assert.Equal(new[] { "Das", "Haus" }, Tokens(document[1]));
             Assert.Equal(new[] { "Rathaus", "Auto" }, Tokens(document[2]));
+        }
+
+        [Fact]
+        public void PdfLoadedByButtonIsParsedAndEnablesProcessing()
+        {
+            string pdf = Helpers.BuildPdf("Haus", "Auto", "Baum");
+            using (var form = new MainForm())
+            {
+                form.Show();
+                Helpers.AnswerFileDialog(pdf);
+                Helpers.Click(form, "btnLoad_Click");
+
+                Assert.Equal(pdf, Helpers.Get<TextBox>(form, "txtFile").Text);
+                Helpers.WaitFor(() => Helpers.Get<Button>(form, "btnProcess").Enabled);
+                Assert.Equal("Verarbeite Seite 3 von 3", Helpers.Get<ToolStripStatusLabel>(form, "tsslStatus").Text);
+                Assert.Equal(3, Helpers.Get<ToolStripProgressBar>(form, "tsProgBar").Value);
+            }
+        }
+
+        [Fact]
+        public void PdfDroppedOnFileBoxIsParsedAndOtherFilesAreIgnored()
+        {
+            string pdf = Helpers.BuildPdf("Haus");
+            string text = Helpers.TempFile(".txt", "Haus");
+            using (var form = new MainForm())
+            {
+                form.Show();
+                var txtFile = Helpers.Get<TextBox>(form, "txtFile");
+
+                Helpers.Call(form, "txtFile_DragDrop", txtFile, Helpers.FileDrop(text));
+                Assert.Equal("", txtFile.Text);
+
+                Helpers.Call(form, "txtFile_DragDrop", txtFile, Helpers.FileDrop(pdf));
+                Assert.Equal(pdf, txtFile.Text);
+                Helpers.WaitFor(() => Helpers.Get<Button>(form, "btnProcess").Enabled);
+            }
         }
 
         static IEnumerable<string> Tokens(string text)

@@ -32,5 +32,31 @@ namespace PDFWordInspector.Tests
                 File.Delete(defaultWords);
             }
         }
+
+        [Fact]
+        public void InfoOpensTheDialogModallyAndItsButtonClosesIt()
+        {
+            using (var form = new MainForm())
+            {
+                form.Show();
+                Form info = null;
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    info = Application.OpenForms.OfType<FrmInfo>().FirstOrDefault(f => f.Modal);
+                    if (info == null)
+                        return;
+                    timer.Stop();
+                    info.AcceptButton.PerformClick();
+                };
+                timer.Start();
+
+                Helpers.Click(form, "btnInfo_Click");
+
+                Assert.NotNull(info);
+                Assert.Equal(DialogResult.OK, info.DialogResult);
+                Assert.False(info.Visible);
+            }
+        }
     }
 }
