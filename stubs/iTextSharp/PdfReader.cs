@@ -17,5 +17,10 @@ namespace iTextSharp.text.pdf
         {
             get { return Document.NumberOfPages; }
         }
+
+        public void Close()
+        {
+            Document.Dispose();
+        }
     }
 }

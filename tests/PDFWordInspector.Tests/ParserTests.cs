@@ -68,6 +68,26 @@ namespace PDFWordInspector.Tests
             }
         }
 
+        [Fact]
+        public void UnreadablePdfIsReportedAndTheNextPdfStillLoads()
+        {
+            string broken = Helpers.TempFile(".pdf", "kein PDF");
+            string pdf = Helpers.BuildPdf("Haus");
+            using (var form = new MainForm())
+            {
+                form.Show();
+                var txtFile = Helpers.Get<TextBox>(form, "txtFile");
+                var status = Helpers.Get<ToolStripStatusLabel>(form, "tsslStatus");
+
+                Helpers.Call(form, "txtFile_DragDrop", txtFile, Helpers.FileDrop(broken));
+                Helpers.WaitFor(() => status.Text.StartsWith("Fehler beim Lesen der Datei"));
+                Assert.False(Helpers.Get<Button>(form, "btnProcess").Enabled);
+
+                Helpers.Call(form, "txtFile_DragDrop", txtFile, Helpers.FileDrop(pdf));
+                Helpers.WaitFor(() => Helpers.Get<Button>(form, "btnProcess").Enabled);
+            }
+        }
+
         static IEnumerable<string> Tokens(string text)
         {
             foreach (System.Text.RegularExpressions.Match match in System.Text.RegularExpressions.Regex.Matches(text, @"\w{1,}"))
