@@ -404,32 +404,32 @@ namespace PDFWordInspector
         {
             StringBuilder sb = new StringBuilder();
             // The export reads the tree, not the search data, so it writes exactly what is
-            // displayed. The top-level node is the search word despite the variable name. Equals
-            // mode gives rows of the form "Haus (5);Seite 2: Treffer: 3". Contains mode gives rows
-            // of the form "haus (7);Hausbau (2);Seite 2: Treffer: 2".
-            foreach (TreeNode page in tvResult.Nodes)
+            // displayed. The top-level node is the search word. Equals mode gives rows of the form
+            // "Haus (5);Seite 2: Treffer: 3". Contains mode gives rows of the form
+            // "haus (7);Hausbau (2);Seite 2: Treffer: 2".
+            foreach (TreeNode wordNode in tvResult.Nodes)
             {
                 bool first = true;
-                foreach (TreeNode word in page.Nodes)
+                foreach (TreeNode childNode in wordNode.Nodes)
                 {
-                    if (word.Nodes.Count > 0)
+                    if (childNode.Nodes.Count > 0)
                     {
-                        bool three = true;
-                        foreach (TreeNode text in word.Nodes)
+                        bool firstOfChild = true;
+                        foreach (TreeNode pageNode in childNode.Nodes)
                         {
                             // The word and partial-word columns are filled only on the first row
                             // of their group and are empty on the rows after it, which gives a
                             // grouped layout.
-                            sb.AppendLine((first ? page.Text : "") + ";" + (three ? word.Text : "") + ";" + text.Text);
+                            sb.AppendLine((first ? wordNode.Text : "") + ";" + (firstOfChild ? childNode.Text : "") + ";" + pageNode.Text);
                             first = false;
-                            three = false;
+                            firstOfChild = false;
                         }
                     }
                     else
                     {
                         // A second-level node without children produces a two-column row. In
                         // contains mode this is a partial word whose pages all show 0 hits.
-                        sb.AppendLine((first ? page.Text : "") + ";" + word.Text);
+                        sb.AppendLine((first ? wordNode.Text : "") + ";" + childNode.Text);
                         first = false;
                     }
                 }
