@@ -57,8 +57,7 @@ namespace PDFWordInspector
             _filename = filename;
             // Parsing runs on a separate thread, so every event below fires off the UI thread;
             // handlers must marshal to the form themselves.
-            var myThread = new Thread(Parse);
-            myThread.Start();
+            new Thread(Parse).Start();
 
         }
 

@@ -36,7 +36,7 @@ namespace PDFWordInspector
             _pdfParser = new PDFParser();
             _searchWords = new List<string>();
             _pdfParser.OnProgessChanged += OnProgessChanged;
-            _pdfParser.OnDocumentParsed += new Action<Dictionary<int, string>>(parser_OnDocumentParsed);
+            _pdfParser.OnDocumentParsed += parser_OnDocumentParsed;
             _pdfParser.OnStatusChanged += OnStatusChanged;
             cbxSearchMode.SelectedIndex = 0;
             this.OnStatusChanged("Anwendung gestartet!");
@@ -434,10 +434,9 @@ namespace PDFWordInspector
                     }
                 }
             }
-            string filecontent = sb.ToString();
             // The file is overwritten on every export. It is written in the system's default ANSI
             // code page next to the executable.
-            File.WriteAllText(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "export.csv"), filecontent, Encoding.Default);
+            File.WriteAllText(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "export.csv"), sb.ToString(), Encoding.Default);
             try
             {
                 // This opens the CSV with the program associated with the file type. If no such
