@@ -14,7 +14,7 @@ namespace PDFWordInspector
     }
     public class PDFParser
     {
-        public event Shared.Action<int, int> OnProgessChanged;
+        public event Shared.Action<int, int> OnProgressChanged;
         public event System.Action<Dictionary<int, string>> OnDocumentParsed;
         public event System.Action<string> OnStatusChanged;
 
@@ -28,9 +28,9 @@ namespace PDFWordInspector
         }
         public void RaiseOnProgressChanged(int current, int max)
         {
-            if (OnProgessChanged != null)
+            if (OnProgressChanged != null)
             {
-                OnProgessChanged(current, max);
+                OnProgressChanged(current, max);
             }
         }
 

@@ -35,7 +35,7 @@ namespace PDFWordInspector
 
             _pdfParser = new PDFParser();
             _searchWords = new List<string>();
-            _pdfParser.OnProgessChanged += OnProgessChanged;
+            _pdfParser.OnProgressChanged += OnProgressChanged;
             _pdfParser.OnDocumentParsed += parser_OnDocumentParsed;
             _pdfParser.OnStatusChanged += OnStatusChanged;
             cbxSearchMode.SelectedIndex = 0;
@@ -63,11 +63,11 @@ namespace PDFWordInspector
             }
         }
 
-        void OnProgessChanged(int current, int max)
+        void OnProgressChanged(int current, int max)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<int, int>(OnProgessChanged), current, max);
+                this.Invoke(new Action<int, int>(OnProgressChanged), current, max);
             }
             else
             {
@@ -213,7 +213,7 @@ namespace PDFWordInspector
             foreach (var page in _currentDocument)
             {
                 current++;
-                this.OnProgessChanged(current, _currentDocument.Count);
+                this.OnProgressChanged(current, _currentDocument.Count);
                 // The page text is split into runs of word characters (letters, digits,
                 // underscore). Punctuation and spaces separate tokens, so "E-Mail" becomes "E" and
                 // "Mail". The match list is built once per page and reused for every search word.

@@ -17,7 +17,7 @@ namespace PDFWordInspector.Tests
             string status = null;
             Dictionary<int, string> document = null;
             var done = new ManualResetEvent(false);
-            parser.OnProgessChanged += (current, max) => progress.Add(current + "/" + max);
+            parser.OnProgressChanged += (current, max) => progress.Add(current + "/" + max);
             parser.OnStatusChanged += message => status = message;
             parser.OnDocumentParsed += parsed => { document = parsed; done.Set(); };
 
