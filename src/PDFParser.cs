@@ -6,15 +6,9 @@ using System.Threading;
 
 namespace PDFWordInspector
 {
-    public class Shared
-    {
-        public delegate void Action<T, S>(T obj, S obj2);  
-
-
-    }
     public class PDFParser
     {
-        public event Shared.Action<int, int> OnProgressChanged;
+        public event System.Action<int, int> OnProgressChanged;
         public event System.Action<Dictionary<int, string>> OnDocumentParsed;
         public event System.Action<string> OnStatusChanged;
 
