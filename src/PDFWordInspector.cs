@@ -335,13 +335,13 @@ namespace PDFWordInspector
 
         private void txtFile_DragDrop(object sender, DragEventArgs e)
         {
-            string[] s = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-            if (s.Length > 0)
+            string[] files = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+            if (files.Length > 0)
             {
                 // Only the first dropped file is used, and only if it ends in ".pdf".
-                if (s[0].EndsWith(".pdf", StringComparison.InvariantCultureIgnoreCase))
+                if (files[0].EndsWith(".pdf", StringComparison.InvariantCultureIgnoreCase))
                 {
-                    this.LoadPDFFile(s[0]);
+                    this.LoadPDFFile(files[0]);
                 }
             }
         }
@@ -356,11 +356,11 @@ namespace PDFWordInspector
 
         private void wordsDragDrop(object sender, DragEventArgs e)
         {
-             string[] s = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-             if (s.Length > 0)
+             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+             if (files.Length > 0)
              {
                  var words = new List<string>();
-                 foreach (string file in s)
+                 foreach (string file in files)
                  {
                      if (file.EndsWith(".words", StringComparison.InvariantCultureIgnoreCase))
                      {
